@@ -1,0 +1,44 @@
+using System;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace MSComCtl2
+{
+    /// <summary>
+    /// Represents the UpDown class from how it appears in the type library
+    /// </summary>
+    [ClassInterface(ClassInterfaceType.None)]
+    [ComImport()]
+    [Guid("603C7E80-87C2-11D1-8BE3-0000F8754DA1")]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FLicensed | TypeLibTypeFlags.FControl)]
+    [DefaultMember("Value")]
+    [ComSourceInterfaces("MSComCtl2.DUpDownEvents\0\0")]
+    public class UpDownClass : MSComCtl2.UpDown, MSComCtl2.IUpDown, MSComCtl2.DUpDownEvents_Event
+    {
+        /// <summary>
+        /// Property "let" accessor: assigning a buddy goes through the Variant put path, so the
+        /// argument travels as a VARIANT (UnmanagedType.Struct), not a typed object reference.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [SpecialName]
+        [DispId(4)]
+        public virtual extern void let_BuddyControl([In, MarshalAs(UnmanagedType.Struct)] Object pvarBuddyCtl);
+        
+        /// <summary>
+        /// PreserveSig means no HRESULT is turned into an exception, so a failed about box returns
+        /// silently.
+        /// </summary>
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(-552)]
+        public virtual extern void AboutBox();
+        
+        /// <summary>
+        /// Starts an OLE drag from the control using dispatch ID 1552.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1552)]
+        public virtual extern void OLEDrag();
+    }
+}

@@ -1,0 +1,258 @@
+namespace MSDataListLib
+{
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// The trailing double null in ComSourceInterfaces ends the list of source interface names, and
+    /// the runtime reads this string to connect .NET event handlers to the control's connection
+    /// points.
+    /// </summary>
+    [ComImport, Guid("F0D2F21C-CCB0-11D0-A316-00AA00688B10"), ComSourceInterfaces("MSDataListLib.DDataComboEvents\0\0"), TypeLibType(TypeLibTypeFlags.FControl | TypeLibTypeFlags.FLicensed | TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
+    public class DataComboClass : IDataCombo, DataCombo, DDataComboEvents_Event
+    {
+        /// <summary>
+        /// The DispIds here differ from the list control's for the same members (7 vs 6, 0x11 vs
+        /// 13); each class must keep its own values, because late-bound calls resolve only by
+        /// DispId.
+        /// </summary>
+        [DispId(7), SpecialName, MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void let_MouseIcon([In, MarshalAs(UnmanagedType.Interface), ComAliasName("stdole.IPictureDisp")] stdole.IPictureDisp ppMouseIconDisp);
+        /// <summary>
+        /// The negative DispIds are standard OLE Automation ones (-552 AboutBox, -550 Refresh), so
+        /// containers recognize these members without depending on this library.
+        /// </summary>
+        [DispId(-552), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), TypeLibFunc((short) 0x40)]
+        public virtual extern void AboutBox();
+        [DispId(1552), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void OLEDrag();
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(-550)]
+        public virtual extern void Refresh();
+        /// <summary>
+        /// PreserveSig passes the control's HRESULT back unchanged, so a failure here raises no
+        /// managed exception.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x11)]
+        public virtual extern void ReFill();
+    }
+
+    /// <summary>
+    /// The list control's class ties to DDataListEvents the same way the combo's class ties to
+    /// DDataComboEvents; the GUID is what the runtime uses to create the control.
+    /// </summary>
+    [ComImport, ComSourceInterfaces("MSDataListLib.DDataListEvents\0\0"), Guid("F0D2F219-CCB0-11D0-A316-00AA00688B10"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FControl | TypeLibTypeFlags.FLicensed | TypeLibTypeFlags.FCanCreate)]
+    public class DataListClass : IDataList, DataList, DDataListEvents_Event
+    {
+        /// <summary>
+        /// The property is assigned by value (let) rather than by reference, so a picture passed in
+        /// here is handed to the control as an interface.
+        /// </summary>
+        [DispId(6), SpecialName, MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void let_MouseIcon([In, MarshalAs(UnmanagedType.Interface), ComAliasName("stdole.IPictureDisp")] stdole.IPictureDisp ppMouseIconDisp);
+        [DispId(13), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void ReFill();
+        [DispId(-550), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void Refresh();
+        [DispId(-552), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), TypeLibFunc((short) 0x40)]
+        public virtual extern void AboutBox();
+        [DispId(1552), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void OLEDrag();
+    }
+
+    /// <summary>
+    /// The event interface is dispatch only, so the control raises events by DispId alone and a
+    /// member's order in this interface has no effect, but its DispId must stay exactly as
+    /// declared.
+    /// </summary>
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FHidden), Guid("F0D2F21B-CCB0-11D0-A316-00AA00688B10"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface DDataComboEvents
+    {
+        /// <summary>
+        /// DispId 1 belongs only to the combo; the list interface declares no Change event.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(1)]
+        void Change();
+        /// <summary>
+        /// The negative DispIds from -600 to -607 are the standard OLE control events, so the
+        /// dispatch host maps them to click, key and mouse handlers by number.
+        /// </summary>
+        [DispId(-600), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        void Click([In] short Area);
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(-601)]
+        void DblClick([In] short Area);
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(-602)]
+        void KeyDown([In, Out] ref short KeyCode, [In] short Shift);
+        [DispId(-603), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        void KeyPress([In, Out] ref short KeyAscii);
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(-604)]
+        void KeyUp([In, Out] ref short KeyCode, [In] short Shift);
+        /// <summary>
+        /// x and y arrive as whole pixels (OLE_XPOS/YPOS_PIXELS), while the OLE drag events give
+        /// float coordinates, so pointer events and drag events use different units.
+        /// </summary>
+        [DispId(-605), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        void MouseDown([In] short Button, [In] short Shift, [ComAliasName("stdole.OLE_XPOS_PIXELS"), In] int x, [ComAliasName("stdole.OLE_YPOS_PIXELS"), In] int y);
+        [DispId(-606), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        void MouseMove([In] short Button, [In] short Shift, [ComAliasName("stdole.OLE_XPOS_PIXELS"), In] int x, [ComAliasName("stdole.OLE_YPOS_PIXELS"), In] int y);
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(-607)]
+        void MouseUp([In] short Button, [In] short Shift, [ComAliasName("stdole.OLE_XPOS_PIXELS"), In] int x, [ComAliasName("stdole.OLE_YPOS_PIXELS"), In] int y);
+        /// <summary>
+        /// The OLE drag events take the DispIds 0x60e to 0x613 in sequence; both event interfaces
+        /// use the same numbers, so one set of handlers can serve either control.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x60e)]
+        void OLEStartDrag([MarshalAs(UnmanagedType.Interface), In, Out] ref DataObject Data, [In, Out] ref int AllowedEffects);
+        [DispId(0x60f), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        void OLEGiveFeedback([In, Out] ref int Effect, [In, Out] ref bool DefaultCursors);
+        [DispId(0x610), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        void OLESetData([MarshalAs(UnmanagedType.Interface), In, Out] ref DataObject Data, [In, Out] ref short DataFormat);
+        [DispId(0x611), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        void OLECompleteDrag([In, Out] ref int Effect);
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x612)]
+        void OLEDragOver([MarshalAs(UnmanagedType.Interface), In, Out] ref DataObject Data, [In, Out] ref int Effect, [In, Out] ref short Button, [In, Out] ref short Shift, [In, Out] ref float x, [In, Out] ref float y, [In, Out] ref short State);
+        [DispId(0x613), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        void OLEDragDrop([MarshalAs(UnmanagedType.Interface), In, Out] ref DataObject Data, [In, Out] ref int Effect, [In, Out] ref short Button, [In, Out] ref short Shift, [In, Out] ref float x, [In, Out] ref float y);
+    }
+
+    /// <summary>
+    /// The list's events cover the same set as the combo's, except Change, and Click and DblClick
+    /// here take no arguments.
+    /// </summary>
+    [ComImport, Guid("F0D2F218-CCB0-11D0-A316-00AA00688B10"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FHidden)]
+    public interface DDataListEvents
+    {
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(-600)]
+        void Click();
+        [DispId(-602), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        void KeyDown([In, Out] ref short KeyCode, [In] short Shift);
+        [DispId(-601), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        void DblClick();
+        [DispId(-603), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        void KeyPress([In, Out] ref short KeyAscii);
+        [DispId(-604), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        void KeyUp([In, Out] ref short KeyCode, [In] short Shift);
+        [DispId(-605), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        void MouseDown([In] short Button, [In] short Shift, [ComAliasName("stdole.OLE_XPOS_PIXELS"), In] int x, [ComAliasName("stdole.OLE_YPOS_PIXELS"), In] int y);
+        [DispId(-606), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        void MouseMove([In] short Button, [In] short Shift, [ComAliasName("stdole.OLE_XPOS_PIXELS"), In] int x, [ComAliasName("stdole.OLE_YPOS_PIXELS"), In] int y);
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(-607)]
+        void MouseUp([In] short Button, [In] short Shift, [In, ComAliasName("stdole.OLE_XPOS_PIXELS")] int x, [In, ComAliasName("stdole.OLE_YPOS_PIXELS")] int y);
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x60e)]
+        void OLEStartDrag([MarshalAs(UnmanagedType.Interface), In, Out] ref DataObject Data, [In, Out] ref int AllowedEffects);
+        [DispId(0x60f), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        void OLEGiveFeedback([In, Out] ref int Effect, [In, Out] ref bool DefaultCursors);
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x610)]
+        void OLESetData([In, Out, MarshalAs(UnmanagedType.Interface)] ref DataObject Data, [In, Out] ref short DataFormat);
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x611)]
+        void OLECompleteDrag([In, Out] ref int Effect);
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x612)]
+        void OLEDragOver([MarshalAs(UnmanagedType.Interface), In, Out] ref DataObject Data, [In, Out] ref int Effect, [In, Out] ref short Button, [In, Out] ref short Shift, [In, Out] ref float x, [In, Out] ref float y, [In, Out] ref short State);
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x613)]
+        void OLEDragDrop([In, Out, MarshalAs(UnmanagedType.Interface)] ref DataObject Data, [In, Out] ref int Effect, [In, Out] ref short Button, [In, Out] ref short Shift, [In, Out] ref float x, [In, Out] ref float y);
+    }
+
+    /// <summary>
+    /// The delegates are hidden from COM because they exist only for .NET callers hooking events;
+    /// each must match its event method's parameters and ref modes exactly, or the call from the
+    /// sink is marshaled wrongly.
+    /// </summary>
+    [ComVisible(false)]
+    public delegate void DDataComboEvents_ChangeEventHandler();
+
+    [ComVisible(false)]
+    public delegate void DDataComboEvents_ClickEventHandler([In] short Area);
+
+    [ComVisible(false)]
+    public delegate void DDataComboEvents_DblClickEventHandler([In] short Area);
+
+    /// <summary>
+    /// Because KeyCode is by reference, a handler that changes it alters the key the control sees
+    /// after the event.
+    /// </summary>
+    [ComVisible(false)]
+    public delegate void DDataComboEvents_KeyDownEventHandler([In, Out] ref short KeyCode, [In] short Shift);
+
+    [ComVisible(false)]
+    public delegate void DDataComboEvents_KeyPressEventHandler([In, Out] ref short KeyAscii);
+
+    [ComVisible(false)]
+    public delegate void DDataComboEvents_KeyUpEventHandler([In, Out] ref short KeyCode, [In] short Shift);
+
+    [ComVisible(false)]
+    public delegate void DDataComboEvents_MouseDownEventHandler([In] short Button, [In] short Shift, [In, ComAliasName("stdole.OLE_XPOS_PIXELS")] int x, [ComAliasName("stdole.OLE_YPOS_PIXELS"), In] int y);
+
+    [ComVisible(false)]
+    public delegate void DDataComboEvents_MouseMoveEventHandler([In] short Button, [In] short Shift, [ComAliasName("stdole.OLE_XPOS_PIXELS"), In] int x, [In, ComAliasName("stdole.OLE_YPOS_PIXELS")] int y);
+
+    [ComVisible(false)]
+    public delegate void DDataComboEvents_MouseUpEventHandler([In] short Button, [In] short Shift, [In, ComAliasName("stdole.OLE_XPOS_PIXELS")] int x, [In, ComAliasName("stdole.OLE_YPOS_PIXELS")] int y);
+
+    [ComVisible(false)]
+    public delegate void DDataComboEvents_OLECompleteDragEventHandler([In, Out] ref int Effect);
+
+    [ComVisible(false)]
+    public delegate void DDataComboEvents_OLEDragDropEventHandler([MarshalAs(UnmanagedType.Interface), In, Out] ref DataObject Data, [In, Out] ref int Effect, [In, Out] ref short Button, [In, Out] ref short Shift, [In, Out] ref float x, [In, Out] ref float y);
+
+    /// <summary>
+    /// State is passed by reference alongside the pointer values, so the handler reads the drag's
+    /// position state and may change it, just as the interface method does.
+    /// </summary>
+    [ComVisible(false)]
+    public delegate void DDataComboEvents_OLEDragOverEventHandler([MarshalAs(UnmanagedType.Interface), In, Out] ref DataObject Data, [In, Out] ref int Effect, [In, Out] ref short Button, [In, Out] ref short Shift, [In, Out] ref float x, [In, Out] ref float y, [In, Out] ref short State);
+
+    [ComVisible(false)]
+    public delegate void DDataComboEvents_OLEGiveFeedbackEventHandler([In, Out] ref int Effect, [In, Out] ref bool DefaultCursors);
+
+    [ComVisible(false)]
+    public delegate void DDataComboEvents_OLESetDataEventHandler([MarshalAs(UnmanagedType.Interface), In, Out] ref DataObject Data, [In, Out] ref short DataFormat);
+
+    [ComVisible(false)]
+    public delegate void DDataComboEvents_OLEStartDragEventHandler([In, Out, MarshalAs(UnmanagedType.Interface)] ref DataObject Data, [In, Out] ref int AllowedEffects);
+
+    /// <summary>
+    /// The list's click delegates take no arguments, unlike the combo's Area-bearing ones, matching
+    /// DDataListEvents.
+    /// </summary>
+    [ComVisible(false)]
+    public delegate void DDataListEvents_ClickEventHandler();
+
+    [ComVisible(false)]
+    public delegate void DDataListEvents_DblClickEventHandler();
+
+    [ComVisible(false)]
+    public delegate void DDataListEvents_KeyDownEventHandler([In, Out] ref short KeyCode, [In] short Shift);
+
+    [ComVisible(false)]
+    public delegate void DDataListEvents_KeyPressEventHandler([In, Out] ref short KeyAscii);
+
+    [ComVisible(false)]
+    public delegate void DDataListEvents_KeyUpEventHandler([In, Out] ref short KeyCode, [In] short Shift);
+
+    [ComVisible(false)]
+    public delegate void DDataListEvents_MouseDownEventHandler([In] short Button, [In] short Shift, [ComAliasName("stdole.OLE_XPOS_PIXELS"), In] int x, [ComAliasName("stdole.OLE_YPOS_PIXELS"), In] int y);
+
+    [ComVisible(false)]
+    public delegate void DDataListEvents_MouseMoveEventHandler([In] short Button, [In] short Shift, [In, ComAliasName("stdole.OLE_XPOS_PIXELS")] int x, [ComAliasName("stdole.OLE_YPOS_PIXELS"), In] int y);
+
+    [ComVisible(false)]
+    public delegate void DDataListEvents_MouseUpEventHandler([In] short Button, [In] short Shift, [In, ComAliasName("stdole.OLE_XPOS_PIXELS")] int x, [In, ComAliasName("stdole.OLE_YPOS_PIXELS")] int y);
+
+    [ComVisible(false)]
+    public delegate void DDataListEvents_OLECompleteDragEventHandler([In, Out] ref int Effect);
+
+    [ComVisible(false)]
+    public delegate void DDataListEvents_OLEDragDropEventHandler([MarshalAs(UnmanagedType.Interface), In, Out] ref DataObject Data, [In, Out] ref int Effect, [In, Out] ref short Button, [In, Out] ref short Shift, [In, Out] ref float x, [In, Out] ref float y);
+
+    [ComVisible(false)]
+    public delegate void DDataListEvents_OLEDragOverEventHandler([MarshalAs(UnmanagedType.Interface), In, Out] ref DataObject Data, [In, Out] ref int Effect, [In, Out] ref short Button, [In, Out] ref short Shift, [In, Out] ref float x, [In, Out] ref float y, [In, Out] ref short State);
+
+    [ComVisible(false)]
+    public delegate void DDataListEvents_OLEGiveFeedbackEventHandler([In, Out] ref int Effect, [In, Out] ref bool DefaultCursors);
+
+    [ComVisible(false)]
+    public delegate void DDataListEvents_OLESetDataEventHandler([MarshalAs(UnmanagedType.Interface), In, Out] ref DataObject Data, [In, Out] ref short DataFormat);
+
+    [ComVisible(false)]
+    public delegate void DDataListEvents_OLEStartDragEventHandler([In, Out, MarshalAs(UnmanagedType.Interface)] ref DataObject Data, [In, Out] ref int AllowedEffects);
+}

@@ -1,0 +1,316 @@
+using System;
+using System.Diagnostics.CodeAnalysis;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace SysInfoLib
+{
+    /// <summary>
+    /// Import the interface type from the TypeLibrary.
+    /// </summary>
+    [
+        ComImport,
+        Guid("6FBA474C-43AC-11CE-9A0E-00AA0062BB4C"),
+        TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable),
+    ]
+    public interface ISysInfo
+    {
+        /// <summary>
+        /// DispId -552 is the standard dispatch id for an about box, so late-bound callers find
+        /// this member without knowing its name; the class declares the same id and must stay in
+        /// step.
+        /// </summary>
+        [DispId(-552)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+        [PreserveSig]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void AboutBox();
+    }
+
+    /// <summary>
+    /// Import the event interface type from the TypeLibrary.
+    /// </summary>
+    [
+        ComImport,
+        Guid("6FBA474D-43AC-11CE-9A0E-00AA0062BB4C"),
+        InterfaceType(ComInterfaceType.InterfaceIsIDispatch),
+        TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable),
+    ]
+    public interface DSysInfoEvents
+    {
+        /// <summary>
+        /// With PreserveSig every event returns void and no HRESULT is mapped to an exception, so
+        /// handlers report nothing back except through ref parameters.
+        /// </summary>
+        [DispId(1)]
+        [PreserveSig]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void DisplayChanged();
+
+        [DispId(2)]
+        [PreserveSig]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void SettingChanged(short Item);
+
+        [DispId(3)]
+        [PreserveSig]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void TimeChanged();
+
+        [DispId(4)]
+        [PreserveSig]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void SysColorsChanged();
+
+        [DispId(5)]
+        [PreserveSig]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void PowerSuspend();
+
+        [DispId(6)]
+        [PreserveSig]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void PowerResume();
+
+        /// <summary>
+        /// The control reads Cancel back after the call returns; a handler that sets it to true
+        /// asks for the pending suspend to be refused, and leaving it false lets it go ahead.
+        /// </summary>
+        [DispId(7)]
+        [PreserveSig]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void PowerQuerySuspend(ref bool Cancel);
+
+        [DispId(8)]
+        [PreserveSig]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void PowerStatusChanged();
+
+        [DispId(9)]
+        [PreserveSig]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void DevModeChanged();
+
+        /// <summary>
+        /// DeviceName is marshalled as a BSTR; the four device events that carry this argument list
+        /// share one signature and their delegates below must match it exactly.
+        /// </summary>
+        [DispId(10)]
+        [PreserveSig]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void DeviceArrival(int DeviceType, int DeviceID, [MarshalAs(UnmanagedType.BStr)] string DeviceName, int DeviceData);
+
+        [DispId(11)]
+        [PreserveSig]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void DeviceQueryRemoveFailed(int DeviceType, int DeviceID, [MarshalAs(UnmanagedType.BStr)] string DeviceName, int DeviceData);
+
+        [DispId(12)]
+        [PreserveSig]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void DeviceRemovePending(int DeviceType, int DeviceID, [MarshalAs(UnmanagedType.BStr)] string DeviceName, int DeviceData);
+
+        /// <summary>
+        /// Cancel is passed by reference so the handler's answer travels back to the control;
+        /// setting it to true asks that the device removal not proceed.
+        /// </summary>
+        [DispId(13)]
+        [PreserveSig]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void DeviceQueryRemove(int DeviceType, int DeviceID, [MarshalAs(UnmanagedType.BStr)] string DeviceName, int DeviceData, ref bool Cancel);
+
+        /// <summary>
+        /// The DispId is 15 although the member sits between 13 and 14; dispatch goes by DispId,
+        /// not by declaration order, so keep each number matched to its event rather than
+        /// renumbering in sequence.
+        /// </summary>
+        [DispId(15)]
+        [PreserveSig]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void DeviceRemoveComplete(int DeviceType, int DeviceID, [MarshalAs(UnmanagedType.BStr)] string DeviceName, int DeviceData);
+
+        /// <summary>
+        /// Declared after DispId 15 but carries DispId 14; moving or renumbering members must keep
+        /// this pairing or the control's call reaches the wrong handler.
+        /// </summary>
+        [DispId(14)]
+        [PreserveSig]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void DeviceOtherEvent(int DeviceType, [MarshalAs(UnmanagedType.BStr)] string EventName, int DataPointer);
+
+        /// <summary>
+        /// Setting Cancel to true asks that the configuration change be refused;
+        /// ConfigChangeCancelled (DispId 18) is the separate notice that a change was called off.
+        /// </summary>
+        [DispId(16)]
+        [PreserveSig]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void QueryChangeConfig(ref bool Cancel);
+
+        /// <summary>
+        /// Both configuration numbers arrive as plain ints, with the value before the change first
+        /// and the value after it second.
+        /// </summary>
+        [DispId(17)]
+        [PreserveSig]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void ConfigChanged(int OldConfigNum, int NewConfigNum);
+
+        [DispId(18)]
+        [PreserveSig]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void ConfigChangeCancelled();
+    }
+
+    /// <summary>
+    /// Create a type definition for the class type.
+    /// </summary>
+    [
+        ComImport,
+        Guid("6FBA474B-43AC-11CE-9A0E-00AA0062BB4C"),
+        ClassInterface(ClassInterfaceType.None),
+        TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FLicensed | TypeLibTypeFlags.FControl),
+        ComSourceInterfaces("SysInfoLib.DSysInfoEvents\0\0"),
+    ]
+    [SuppressMessage("Microsoft.Naming", "CA1715:IdentifiersShouldHaveCorrectPrefix", Justification = "This is a COM interop type library.")]
+    [SuppressMessage("Microsoft.Design", "CA1053:StaticHolderTypesShouldNotHaveConstructors", Justification = "This is a COM interop type library.")]
+    public class SysInfoClass : ISysInfo, SysInfo, DSysInfoEvents_Event
+    {
+        /// <summary>This stub is replaced by the runtime.</summary>
+        [DispId(-552)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+        [PreserveSig]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void AboutBox();
+    }
+
+    /// <summary>
+    /// Each delegate mirrors one event in DSysInfoEvents parameter for parameter, ref and BStr
+    /// marking included; a mismatch breaks the event sink binding. ComVisible(false) keeps these
+    /// delegates out of what is exposed to COM.
+    /// </summary>
+    [
+        ComVisible(false),
+    ]
+    [SuppressMessage(@"Microsoft.Design", @"CA1009:DeclareEventHandlersCorrectly", Justification="This is a COM interop type library.")]
+    public delegate void DSysInfoEvents_DisplayChangedEventHandler();
+
+    [
+        ComVisible(false),
+    ]
+    [SuppressMessage(@"Microsoft.Design", @"CA1009:DeclareEventHandlersCorrectly", Justification="This is a COM interop type library.")]
+    public delegate void DSysInfoEvents_SettingChangedEventHandler(short Item);
+
+    [
+        ComVisible(false),
+    ]
+    [SuppressMessage(@"Microsoft.Design", @"CA1009:DeclareEventHandlersCorrectly", Justification="This is a COM interop type library.")]
+    public delegate void DSysInfoEvents_TimeChangedEventHandler();
+
+    [
+        ComVisible(false),
+    ]
+    [SuppressMessage(@"Microsoft.Design", @"CA1009:DeclareEventHandlersCorrectly", Justification="This is a COM interop type library.")]
+    public delegate void DSysInfoEvents_SysColorsChangedEventHandler();
+
+    [
+        ComVisible(false),
+    ]
+    [SuppressMessage(@"Microsoft.Design", @"CA1009:DeclareEventHandlersCorrectly", Justification="This is a COM interop type library.")]
+    public delegate void DSysInfoEvents_PowerSuspendEventHandler();
+
+    [
+        ComVisible(false),
+    ]
+    [SuppressMessage(@"Microsoft.Design", @"CA1009:DeclareEventHandlersCorrectly", Justification="This is a COM interop type library.")]
+    public delegate void DSysInfoEvents_PowerResumeEventHandler();
+
+    /// <summary>
+    /// The ref parameter must stay ref so a managed handler's cancel answer flows back through the
+    /// sink to the control.
+    /// </summary>
+    [
+        ComVisible(false),
+    ]
+    [SuppressMessage(@"Microsoft.Design", @"CA1009:DeclareEventHandlersCorrectly", Justification="This is a COM interop type library.")]
+    public delegate void DSysInfoEvents_PowerQuerySuspendEventHandler
+    (
+        ref bool Cancel
+    );
+
+    [
+        ComVisible(false),
+    ]
+    [SuppressMessage(@"Microsoft.Design", @"CA1009:DeclareEventHandlersCorrectly", Justification="This is a COM interop type library.")]
+    public delegate void DSysInfoEvents_PowerStatusChangedEventHandler();
+
+    [
+        ComVisible(false),
+    ]
+    [SuppressMessage(@"Microsoft.Design", @"CA1009:DeclareEventHandlersCorrectly", Justification="This is a COM interop type library.")]
+    public delegate void DSysInfoEvents_DevModeChangedEventHandler();
+
+    [
+        ComVisible(false),
+    ]
+    [SuppressMessage(@"Microsoft.Design", @"CA1009:DeclareEventHandlersCorrectly", Justification="This is a COM interop type library.")]
+    public delegate void DSysInfoEvents_DeviceArrivalEventHandler(int DeviceType, int DeviceID, [MarshalAs(UnmanagedType.BStr)] string DeviceName, int DeviceData);
+
+    [
+        ComVisible(false),
+    ]
+    [SuppressMessage(@"Microsoft.Design", @"CA1009:DeclareEventHandlersCorrectly", Justification="This is a COM interop type library.")]
+    public delegate void DSysInfoEvents_DeviceQueryRemoveFailedEventHandler(int DeviceType, int DeviceID, [MarshalAs(UnmanagedType.BStr)] string DeviceName, int DeviceData);
+
+    [
+        ComVisible(false),
+    ]
+    [SuppressMessage(@"Microsoft.Design", @"CA1009:DeclareEventHandlersCorrectly", Justification="This is a COM interop type library.")]
+    public delegate void DSysInfoEvents_DeviceRemovePendingEventHandler(int DeviceType, int DeviceID, [MarshalAs(UnmanagedType.BStr)] string DeviceName, int DeviceData);
+
+    /// <summary>
+    /// Cancel stays last and by reference, matching DispId 13 in the event interface.
+    /// </summary>
+    [
+        ComVisible(false),
+    ]
+    [SuppressMessage(@"Microsoft.Design", @"CA1009:DeclareEventHandlersCorrectly", Justification="This is a COM interop type library.")]
+    public delegate void DSysInfoEvents_DeviceQueryRemoveEventHandler(int DeviceType, int DeviceID, [MarshalAs(UnmanagedType.BStr)] string DeviceName, int DeviceData, ref bool Cancel);
+
+    [
+        ComVisible(false),
+    ]
+    [SuppressMessage(@"Microsoft.Design", @"CA1009:DeclareEventHandlersCorrectly", Justification="This is a COM interop type library.")]
+    public delegate void DSysInfoEvents_DeviceRemoveCompleteEventHandler(int DeviceType, int DeviceID, [MarshalAs(UnmanagedType.BStr)] string DeviceName, int DeviceData);
+
+    /// <summary>
+    /// DataPointer is declared as int, so it holds 32 bits only; keep it int to match the event
+    /// interface.
+    /// </summary>
+    [
+        ComVisible(false),
+    ]
+    [SuppressMessage(@"Microsoft.Design", @"CA1009:DeclareEventHandlersCorrectly", Justification="This is a COM interop type library.")]
+    public delegate void DSysInfoEvents_DeviceOtherEventEventHandler(int DeviceType, [MarshalAs(UnmanagedType.BStr)] string EventName, int DataPointer);
+
+    /// <summary>
+    /// Cancel must remain by reference here too, matching DispId 16.
+    /// </summary>
+    [
+        ComVisible(false),
+    ]
+    [SuppressMessage(@"Microsoft.Design", @"CA1009:DeclareEventHandlersCorrectly", Justification="This is a COM interop type library.")]
+    public delegate void DSysInfoEvents_QueryChangeConfigEventHandler(ref bool Cancel);
+
+    [
+        ComVisible(false),
+    ]
+    [SuppressMessage(@"Microsoft.Design", @"CA1009:DeclareEventHandlersCorrectly", Justification="This is a COM interop type library.")]
+    public delegate void DSysInfoEvents_ConfigChangedEventHandler(int OldConfigNum, int NewConfigNum);
+
+    [
+        ComVisible(false),
+    ]
+    [SuppressMessage(@"Microsoft.Design", @"CA1009:DeclareEventHandlersCorrectly", Justification="This is a COM interop type library.")]
+    public delegate void DSysInfoEvents_ConfigChangeCancelledEventHandler();
+}
