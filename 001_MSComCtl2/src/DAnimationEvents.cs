@@ -150,5 +150,16 @@ namespace MSComCtl2
 			ref System.Single y);
 		#endregion
 	}
+
+	/// <summary>
+	/// The OLE data object that the drag events above hand by reference. Nothing here calls a
+	/// member of it, so it declares none.
+	/// </summary>
+	[ComImport()]
+	[Guid("B8F105EF-B81E-4BFD-9AD8-C89A3ED89035")]
+	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+	public interface DataObject
+	{
+	}
 	#endregion
 }

@@ -41,4 +41,46 @@ namespace MSComCtl2
         [DispId(1552)]
         public virtual extern void OLEDrag();
     }
+
+    /// <summary>
+    /// The up-down control's own interface, with the members that UpDownClass declares. It is
+    /// bound through IDispatch, so each call goes by the DispId given here.
+    /// </summary>
+    [ComImport()]
+    [Guid("CF3BC38D-005D-41CD-874B-386020EDCB1B")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface IUpDown
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [SpecialName]
+        [DispId(4)]
+        void let_BuddyControl([In, MarshalAs(UnmanagedType.Struct)] Object pvarBuddyCtl);
+
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(-552)]
+        void AboutBox();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1552)]
+        void OLEDrag();
+    }
+
+    /// <summary>
+    /// The events of the up-down control. No event of it is named here, so it declares none.
+    /// </summary>
+    [ComVisible(false)]
+    public interface DUpDownEvents_Event
+    {
+    }
+
+    /// <summary>
+    /// The coclass interface: `new UpDown()` creates an UpDownClass.
+    /// </summary>
+    [ComImport()]
+    [Guid("CF3BC38D-005D-41CD-874B-386020EDCB1B")]
+    [CoClass(typeof(UpDownClass))]
+    public interface UpDown : IUpDown, DUpDownEvents_Event
+    {
+    }
 }

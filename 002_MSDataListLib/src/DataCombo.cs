@@ -35,6 +35,21 @@ namespace MSDataListLib
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x11)]
         public virtual extern void ReFill();
+        public virtual extern event DDataComboEvents_ChangeEventHandler Change;
+        public virtual extern event DDataComboEvents_ClickEventHandler Click;
+        public virtual extern event DDataComboEvents_DblClickEventHandler DblClick;
+        public virtual extern event DDataComboEvents_KeyDownEventHandler KeyDown;
+        public virtual extern event DDataComboEvents_KeyPressEventHandler KeyPress;
+        public virtual extern event DDataComboEvents_KeyUpEventHandler KeyUp;
+        public virtual extern event DDataComboEvents_MouseDownEventHandler MouseDown;
+        public virtual extern event DDataComboEvents_MouseMoveEventHandler MouseMove;
+        public virtual extern event DDataComboEvents_MouseUpEventHandler MouseUp;
+        public virtual extern event DDataComboEvents_OLECompleteDragEventHandler OLECompleteDrag;
+        public virtual extern event DDataComboEvents_OLEDragDropEventHandler OLEDragDrop;
+        public virtual extern event DDataComboEvents_OLEDragOverEventHandler OLEDragOver;
+        public virtual extern event DDataComboEvents_OLEGiveFeedbackEventHandler OLEGiveFeedback;
+        public virtual extern event DDataComboEvents_OLESetDataEventHandler OLESetData;
+        public virtual extern event DDataComboEvents_OLEStartDragEventHandler OLEStartDrag;
     }
 
     /// <summary>
@@ -58,6 +73,123 @@ namespace MSDataListLib
         public virtual extern void AboutBox();
         [DispId(1552), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void OLEDrag();
+        public virtual extern event DDataListEvents_ClickEventHandler Click;
+        public virtual extern event DDataListEvents_DblClickEventHandler DblClick;
+        public virtual extern event DDataListEvents_KeyDownEventHandler KeyDown;
+        public virtual extern event DDataListEvents_KeyPressEventHandler KeyPress;
+        public virtual extern event DDataListEvents_KeyUpEventHandler KeyUp;
+        public virtual extern event DDataListEvents_MouseDownEventHandler MouseDown;
+        public virtual extern event DDataListEvents_MouseMoveEventHandler MouseMove;
+        public virtual extern event DDataListEvents_MouseUpEventHandler MouseUp;
+        public virtual extern event DDataListEvents_OLECompleteDragEventHandler OLECompleteDrag;
+        public virtual extern event DDataListEvents_OLEDragDropEventHandler OLEDragDrop;
+        public virtual extern event DDataListEvents_OLEDragOverEventHandler OLEDragOver;
+        public virtual extern event DDataListEvents_OLEGiveFeedbackEventHandler OLEGiveFeedback;
+        public virtual extern event DDataListEvents_OLESetDataEventHandler OLESetData;
+        public virtual extern event DDataListEvents_OLEStartDragEventHandler OLEStartDrag;
+    }
+
+    /// <summary>
+    /// The combo's own interface, with the members that DataComboClass declares and the class's
+    /// DispIds. It is bound through IDispatch, so each call goes by DispId.
+    /// </summary>
+    [ComImport, Guid("4837B4AC-EEEB-4002-923E-24C1E6963733"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface IDataCombo
+    {
+        [DispId(7), SpecialName, MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void let_MouseIcon([In, MarshalAs(UnmanagedType.Interface), ComAliasName("stdole.IPictureDisp")] stdole.IPictureDisp ppMouseIconDisp);
+        [DispId(-552), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), TypeLibFunc((short) 0x40)]
+        void AboutBox();
+        [DispId(1552), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void OLEDrag();
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(-550)]
+        void Refresh();
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x11)]
+        void ReFill();
+    }
+
+    /// <summary>
+    /// The list's own interface, with the members that DataListClass declares and the class's
+    /// DispIds.
+    /// </summary>
+    [ComImport, Guid("BFD57E00-862B-4526-AA42-66DB6DB691B0"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface IDataList
+    {
+        [DispId(6), SpecialName, MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void let_MouseIcon([In, MarshalAs(UnmanagedType.Interface), ComAliasName("stdole.IPictureDisp")] stdole.IPictureDisp ppMouseIconDisp);
+        [DispId(13), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void ReFill();
+        [DispId(-550), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void Refresh();
+        [DispId(-552), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), TypeLibFunc((short) 0x40)]
+        void AboutBox();
+        [DispId(1552), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void OLEDrag();
+    }
+
+    /// <summary>
+    /// The coclass interfaces: `new DataCombo()` creates a DataComboClass, `new DataList()` a
+    /// DataListClass.
+    /// </summary>
+    [ComImport, Guid("4837B4AC-EEEB-4002-923E-24C1E6963733"), CoClass(typeof(DataComboClass))]
+    public interface DataCombo : IDataCombo, DDataComboEvents_Event
+    {
+    }
+
+    [ComImport, Guid("BFD57E00-862B-4526-AA42-66DB6DB691B0"), CoClass(typeof(DataListClass))]
+    public interface DataList : IDataList, DDataListEvents_Event
+    {
+    }
+
+    /// <summary>
+    /// The OLE data object that the drag events hand by reference. Nothing here calls a member of
+    /// it, so it declares none.
+    /// </summary>
+    [ComImport, Guid("FC80C52B-9078-4838-BEE0-41EAA68227A4"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface DataObject
+    {
+    }
+
+    /// <summary>
+    /// The .NET events of each control, one for each of its event delegates.
+    /// </summary>
+    [ComVisible(false)]
+    public interface DDataComboEvents_Event
+    {
+        event DDataComboEvents_ChangeEventHandler Change;
+        event DDataComboEvents_ClickEventHandler Click;
+        event DDataComboEvents_DblClickEventHandler DblClick;
+        event DDataComboEvents_KeyDownEventHandler KeyDown;
+        event DDataComboEvents_KeyPressEventHandler KeyPress;
+        event DDataComboEvents_KeyUpEventHandler KeyUp;
+        event DDataComboEvents_MouseDownEventHandler MouseDown;
+        event DDataComboEvents_MouseMoveEventHandler MouseMove;
+        event DDataComboEvents_MouseUpEventHandler MouseUp;
+        event DDataComboEvents_OLECompleteDragEventHandler OLECompleteDrag;
+        event DDataComboEvents_OLEDragDropEventHandler OLEDragDrop;
+        event DDataComboEvents_OLEDragOverEventHandler OLEDragOver;
+        event DDataComboEvents_OLEGiveFeedbackEventHandler OLEGiveFeedback;
+        event DDataComboEvents_OLESetDataEventHandler OLESetData;
+        event DDataComboEvents_OLEStartDragEventHandler OLEStartDrag;
+    }
+
+    [ComVisible(false)]
+    public interface DDataListEvents_Event
+    {
+        event DDataListEvents_ClickEventHandler Click;
+        event DDataListEvents_DblClickEventHandler DblClick;
+        event DDataListEvents_KeyDownEventHandler KeyDown;
+        event DDataListEvents_KeyPressEventHandler KeyPress;
+        event DDataListEvents_KeyUpEventHandler KeyUp;
+        event DDataListEvents_MouseDownEventHandler MouseDown;
+        event DDataListEvents_MouseMoveEventHandler MouseMove;
+        event DDataListEvents_MouseUpEventHandler MouseUp;
+        event DDataListEvents_OLECompleteDragEventHandler OLECompleteDrag;
+        event DDataListEvents_OLEDragDropEventHandler OLEDragDrop;
+        event DDataListEvents_OLEDragOverEventHandler OLEDragOver;
+        event DDataListEvents_OLEGiveFeedbackEventHandler OLEGiveFeedback;
+        event DDataListEvents_OLESetDataEventHandler OLESetData;
+        event DDataListEvents_OLEStartDragEventHandler OLEStartDrag;
     }
 
     /// <summary>

@@ -182,6 +182,66 @@ namespace SysInfoLib
         [PreserveSig]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void AboutBox();
+
+        /// <summary>The events, one for each DSysInfoEvents_*EventHandler delegate.</summary>
+        public virtual extern event DSysInfoEvents_DisplayChangedEventHandler DisplayChanged;
+        public virtual extern event DSysInfoEvents_SettingChangedEventHandler SettingChanged;
+        public virtual extern event DSysInfoEvents_TimeChangedEventHandler TimeChanged;
+        public virtual extern event DSysInfoEvents_SysColorsChangedEventHandler SysColorsChanged;
+        public virtual extern event DSysInfoEvents_PowerSuspendEventHandler PowerSuspend;
+        public virtual extern event DSysInfoEvents_PowerResumeEventHandler PowerResume;
+        public virtual extern event DSysInfoEvents_PowerQuerySuspendEventHandler PowerQuerySuspend;
+        public virtual extern event DSysInfoEvents_PowerStatusChangedEventHandler PowerStatusChanged;
+        public virtual extern event DSysInfoEvents_DevModeChangedEventHandler DevModeChanged;
+        public virtual extern event DSysInfoEvents_DeviceArrivalEventHandler DeviceArrival;
+        public virtual extern event DSysInfoEvents_DeviceQueryRemoveFailedEventHandler DeviceQueryRemoveFailed;
+        public virtual extern event DSysInfoEvents_DeviceRemovePendingEventHandler DeviceRemovePending;
+        public virtual extern event DSysInfoEvents_DeviceQueryRemoveEventHandler DeviceQueryRemove;
+        public virtual extern event DSysInfoEvents_DeviceRemoveCompleteEventHandler DeviceRemoveComplete;
+        public virtual extern event DSysInfoEvents_DeviceOtherEventEventHandler DeviceOtherEvent;
+        public virtual extern event DSysInfoEvents_QueryChangeConfigEventHandler QueryChangeConfig;
+        public virtual extern event DSysInfoEvents_ConfigChangedEventHandler ConfigChanged;
+        public virtual extern event DSysInfoEvents_ConfigChangeCancelledEventHandler ConfigChangeCancelled;
+    }
+
+    /// <summary>
+    /// The coclass interface: `new SysInfo()` creates a SysInfoClass.
+    /// </summary>
+    [
+        ComImport,
+        Guid("6FBA474C-43AC-11CE-9A0E-00AA0062BB4C"),
+        CoClass(typeof(SysInfoClass)),
+    ]
+    public interface SysInfo : ISysInfo, DSysInfoEvents_Event
+    {
+    }
+
+    /// <summary>
+    /// The .NET events of the control, one for each event in DSysInfoEvents.
+    /// </summary>
+    [
+        ComVisible(false),
+    ]
+    public interface DSysInfoEvents_Event
+    {
+        event DSysInfoEvents_DisplayChangedEventHandler DisplayChanged;
+        event DSysInfoEvents_SettingChangedEventHandler SettingChanged;
+        event DSysInfoEvents_TimeChangedEventHandler TimeChanged;
+        event DSysInfoEvents_SysColorsChangedEventHandler SysColorsChanged;
+        event DSysInfoEvents_PowerSuspendEventHandler PowerSuspend;
+        event DSysInfoEvents_PowerResumeEventHandler PowerResume;
+        event DSysInfoEvents_PowerQuerySuspendEventHandler PowerQuerySuspend;
+        event DSysInfoEvents_PowerStatusChangedEventHandler PowerStatusChanged;
+        event DSysInfoEvents_DevModeChangedEventHandler DevModeChanged;
+        event DSysInfoEvents_DeviceArrivalEventHandler DeviceArrival;
+        event DSysInfoEvents_DeviceQueryRemoveFailedEventHandler DeviceQueryRemoveFailed;
+        event DSysInfoEvents_DeviceRemovePendingEventHandler DeviceRemovePending;
+        event DSysInfoEvents_DeviceQueryRemoveEventHandler DeviceQueryRemove;
+        event DSysInfoEvents_DeviceRemoveCompleteEventHandler DeviceRemoveComplete;
+        event DSysInfoEvents_DeviceOtherEventEventHandler DeviceOtherEvent;
+        event DSysInfoEvents_QueryChangeConfigEventHandler QueryChangeConfig;
+        event DSysInfoEvents_ConfigChangedEventHandler ConfigChanged;
+        event DSysInfoEvents_ConfigChangeCancelledEventHandler ConfigChangeCancelled;
     }
 
     /// <summary>
