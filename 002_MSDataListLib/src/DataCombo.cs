@@ -1,8 +1,10 @@
 namespace MSDataListLib
 {
     using System;
+    using System.Collections.Generic;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
+    using System.Runtime.InteropServices.ComTypes;
 
     /// <summary>
     /// The trailing double null in ComSourceInterfaces ends the list of source interface names, and
@@ -153,7 +155,7 @@ namespace MSDataListLib
     /// <summary>
     /// The .NET events of each control, one for each of its event delegates.
     /// </summary>
-    [ComVisible(false)]
+    [ComEventInterface(typeof(DDataComboEvents), typeof(DDataComboEvents_EventProvider)), ComVisible(false)]
     public interface DDataComboEvents_Event
     {
         event DDataComboEvents_ChangeEventHandler Change;
@@ -173,7 +175,7 @@ namespace MSDataListLib
         event DDataComboEvents_OLEStartDragEventHandler OLEStartDrag;
     }
 
-    [ComVisible(false)]
+    [ComEventInterface(typeof(DDataListEvents), typeof(DDataListEvents_EventProvider)), ComVisible(false)]
     public interface DDataListEvents_Event
     {
         event DDataListEvents_ClickEventHandler Click;
@@ -387,4 +389,158 @@ namespace MSDataListLib
 
     [ComVisible(false)]
     public delegate void DDataListEvents_OLEStartDragEventHandler([In, Out, MarshalAs(UnmanagedType.Interface)] ref DataObject Data, [In, Out] ref int AllowedEffects);
+
+    /// <summary>
+    /// The sink that the provider advises on the control's connection point for DDataComboEvents.
+    /// It holds one handler and its cookie; each call from the control reaches the handler only
+    /// when the handler is of that event's delegate type. Ref arguments pass through, so the
+    /// handler's answer goes back to the control.
+    /// </summary>
+    [ClassInterface(ClassInterfaceType.None)]
+    public sealed class DDataComboEvents_SinkHelper : DDataComboEvents
+    {
+        internal Delegate Handler;
+        internal int Cookie;
+
+        public void Change() => (Handler as DDataComboEvents_ChangeEventHandler)?.Invoke();
+        public void Click(short Area) => (Handler as DDataComboEvents_ClickEventHandler)?.Invoke(Area);
+        public void DblClick(short Area) => (Handler as DDataComboEvents_DblClickEventHandler)?.Invoke(Area);
+        public void KeyDown(ref short KeyCode, short Shift) => (Handler as DDataComboEvents_KeyDownEventHandler)?.Invoke(ref KeyCode, Shift);
+        public void KeyPress(ref short KeyAscii) => (Handler as DDataComboEvents_KeyPressEventHandler)?.Invoke(ref KeyAscii);
+        public void KeyUp(ref short KeyCode, short Shift) => (Handler as DDataComboEvents_KeyUpEventHandler)?.Invoke(ref KeyCode, Shift);
+        public void MouseDown(short Button, short Shift, int x, int y) => (Handler as DDataComboEvents_MouseDownEventHandler)?.Invoke(Button, Shift, x, y);
+        public void MouseMove(short Button, short Shift, int x, int y) => (Handler as DDataComboEvents_MouseMoveEventHandler)?.Invoke(Button, Shift, x, y);
+        public void MouseUp(short Button, short Shift, int x, int y) => (Handler as DDataComboEvents_MouseUpEventHandler)?.Invoke(Button, Shift, x, y);
+        public void OLEStartDrag(ref DataObject Data, ref int AllowedEffects) => (Handler as DDataComboEvents_OLEStartDragEventHandler)?.Invoke(ref Data, ref AllowedEffects);
+        public void OLEGiveFeedback(ref int Effect, ref bool DefaultCursors) => (Handler as DDataComboEvents_OLEGiveFeedbackEventHandler)?.Invoke(ref Effect, ref DefaultCursors);
+        public void OLESetData(ref DataObject Data, ref short DataFormat) => (Handler as DDataComboEvents_OLESetDataEventHandler)?.Invoke(ref Data, ref DataFormat);
+        public void OLECompleteDrag(ref int Effect) => (Handler as DDataComboEvents_OLECompleteDragEventHandler)?.Invoke(ref Effect);
+        public void OLEDragOver(ref DataObject Data, ref int Effect, ref short Button, ref short Shift, ref float x, ref float y, ref short State) => (Handler as DDataComboEvents_OLEDragOverEventHandler)?.Invoke(ref Data, ref Effect, ref Button, ref Shift, ref x, ref y, ref State);
+        public void OLEDragDrop(ref DataObject Data, ref int Effect, ref short Button, ref short Shift, ref float x, ref float y) => (Handler as DDataComboEvents_OLEDragDropEventHandler)?.Invoke(ref Data, ref Effect, ref Button, ref Shift, ref x, ref y);
+    }
+
+    /// <summary>
+    /// The runtime creates this provider, named by the ComEventInterface attribute of
+    /// DDataComboEvents_Event, when a handler is first added to an event of the control. Adding a
+    /// handler advises a new sink that holds it; removing the handler unadvises that sink.
+    /// </summary>
+    internal sealed class DDataComboEvents_EventProvider : DDataComboEvents_Event
+    {
+        private readonly IConnectionPoint connectionPoint;
+        private readonly List<DDataComboEvents_SinkHelper> sinks = new List<DDataComboEvents_SinkHelper>();
+
+        public DDataComboEvents_EventProvider(object control)
+        {
+            Guid iid = typeof(DDataComboEvents).GUID;
+            ((IConnectionPointContainer)control).FindConnectionPoint(ref iid, out connectionPoint);
+        }
+
+        private void Advise(Delegate handler)
+        {
+            var sink = new DDataComboEvents_SinkHelper { Handler = handler };
+            connectionPoint.Advise(sink, out sink.Cookie);
+            sinks.Add(sink);
+        }
+
+        private void Unadvise(Delegate handler)
+        {
+            DDataComboEvents_SinkHelper sink = sinks.Find(s => s.Handler == handler);
+            if (sink == null)
+                return;
+            connectionPoint.Unadvise(sink.Cookie);
+            sinks.Remove(sink);
+        }
+
+        public event DDataComboEvents_ChangeEventHandler Change { add => Advise(value); remove => Unadvise(value); }
+        public event DDataComboEvents_ClickEventHandler Click { add => Advise(value); remove => Unadvise(value); }
+        public event DDataComboEvents_DblClickEventHandler DblClick { add => Advise(value); remove => Unadvise(value); }
+        public event DDataComboEvents_KeyDownEventHandler KeyDown { add => Advise(value); remove => Unadvise(value); }
+        public event DDataComboEvents_KeyPressEventHandler KeyPress { add => Advise(value); remove => Unadvise(value); }
+        public event DDataComboEvents_KeyUpEventHandler KeyUp { add => Advise(value); remove => Unadvise(value); }
+        public event DDataComboEvents_MouseDownEventHandler MouseDown { add => Advise(value); remove => Unadvise(value); }
+        public event DDataComboEvents_MouseMoveEventHandler MouseMove { add => Advise(value); remove => Unadvise(value); }
+        public event DDataComboEvents_MouseUpEventHandler MouseUp { add => Advise(value); remove => Unadvise(value); }
+        public event DDataComboEvents_OLECompleteDragEventHandler OLECompleteDrag { add => Advise(value); remove => Unadvise(value); }
+        public event DDataComboEvents_OLEDragDropEventHandler OLEDragDrop { add => Advise(value); remove => Unadvise(value); }
+        public event DDataComboEvents_OLEDragOverEventHandler OLEDragOver { add => Advise(value); remove => Unadvise(value); }
+        public event DDataComboEvents_OLEGiveFeedbackEventHandler OLEGiveFeedback { add => Advise(value); remove => Unadvise(value); }
+        public event DDataComboEvents_OLESetDataEventHandler OLESetData { add => Advise(value); remove => Unadvise(value); }
+        public event DDataComboEvents_OLEStartDragEventHandler OLEStartDrag { add => Advise(value); remove => Unadvise(value); }
+    }
+
+    /// <summary>
+    /// The sink that the provider advises on the control's connection point for DDataListEvents.
+    /// It holds one handler and its cookie; each call from the control reaches the handler only
+    /// when the handler is of that event's delegate type. Ref arguments pass through, so the
+    /// handler's answer goes back to the control.
+    /// </summary>
+    [ClassInterface(ClassInterfaceType.None)]
+    public sealed class DDataListEvents_SinkHelper : DDataListEvents
+    {
+        internal Delegate Handler;
+        internal int Cookie;
+
+        public void Click() => (Handler as DDataListEvents_ClickEventHandler)?.Invoke();
+        public void KeyDown(ref short KeyCode, short Shift) => (Handler as DDataListEvents_KeyDownEventHandler)?.Invoke(ref KeyCode, Shift);
+        public void DblClick() => (Handler as DDataListEvents_DblClickEventHandler)?.Invoke();
+        public void KeyPress(ref short KeyAscii) => (Handler as DDataListEvents_KeyPressEventHandler)?.Invoke(ref KeyAscii);
+        public void KeyUp(ref short KeyCode, short Shift) => (Handler as DDataListEvents_KeyUpEventHandler)?.Invoke(ref KeyCode, Shift);
+        public void MouseDown(short Button, short Shift, int x, int y) => (Handler as DDataListEvents_MouseDownEventHandler)?.Invoke(Button, Shift, x, y);
+        public void MouseMove(short Button, short Shift, int x, int y) => (Handler as DDataListEvents_MouseMoveEventHandler)?.Invoke(Button, Shift, x, y);
+        public void MouseUp(short Button, short Shift, int x, int y) => (Handler as DDataListEvents_MouseUpEventHandler)?.Invoke(Button, Shift, x, y);
+        public void OLEStartDrag(ref DataObject Data, ref int AllowedEffects) => (Handler as DDataListEvents_OLEStartDragEventHandler)?.Invoke(ref Data, ref AllowedEffects);
+        public void OLEGiveFeedback(ref int Effect, ref bool DefaultCursors) => (Handler as DDataListEvents_OLEGiveFeedbackEventHandler)?.Invoke(ref Effect, ref DefaultCursors);
+        public void OLESetData(ref DataObject Data, ref short DataFormat) => (Handler as DDataListEvents_OLESetDataEventHandler)?.Invoke(ref Data, ref DataFormat);
+        public void OLECompleteDrag(ref int Effect) => (Handler as DDataListEvents_OLECompleteDragEventHandler)?.Invoke(ref Effect);
+        public void OLEDragOver(ref DataObject Data, ref int Effect, ref short Button, ref short Shift, ref float x, ref float y, ref short State) => (Handler as DDataListEvents_OLEDragOverEventHandler)?.Invoke(ref Data, ref Effect, ref Button, ref Shift, ref x, ref y, ref State);
+        public void OLEDragDrop(ref DataObject Data, ref int Effect, ref short Button, ref short Shift, ref float x, ref float y) => (Handler as DDataListEvents_OLEDragDropEventHandler)?.Invoke(ref Data, ref Effect, ref Button, ref Shift, ref x, ref y);
+    }
+
+    /// <summary>
+    /// The runtime creates this provider, named by the ComEventInterface attribute of
+    /// DDataListEvents_Event, when a handler is first added to an event of the control. Adding a
+    /// handler advises a new sink that holds it; removing the handler unadvises that sink.
+    /// </summary>
+    internal sealed class DDataListEvents_EventProvider : DDataListEvents_Event
+    {
+        private readonly IConnectionPoint connectionPoint;
+        private readonly List<DDataListEvents_SinkHelper> sinks = new List<DDataListEvents_SinkHelper>();
+
+        public DDataListEvents_EventProvider(object control)
+        {
+            Guid iid = typeof(DDataListEvents).GUID;
+            ((IConnectionPointContainer)control).FindConnectionPoint(ref iid, out connectionPoint);
+        }
+
+        private void Advise(Delegate handler)
+        {
+            var sink = new DDataListEvents_SinkHelper { Handler = handler };
+            connectionPoint.Advise(sink, out sink.Cookie);
+            sinks.Add(sink);
+        }
+
+        private void Unadvise(Delegate handler)
+        {
+            DDataListEvents_SinkHelper sink = sinks.Find(s => s.Handler == handler);
+            if (sink == null)
+                return;
+            connectionPoint.Unadvise(sink.Cookie);
+            sinks.Remove(sink);
+        }
+
+        public event DDataListEvents_ClickEventHandler Click { add => Advise(value); remove => Unadvise(value); }
+        public event DDataListEvents_DblClickEventHandler DblClick { add => Advise(value); remove => Unadvise(value); }
+        public event DDataListEvents_KeyDownEventHandler KeyDown { add => Advise(value); remove => Unadvise(value); }
+        public event DDataListEvents_KeyPressEventHandler KeyPress { add => Advise(value); remove => Unadvise(value); }
+        public event DDataListEvents_KeyUpEventHandler KeyUp { add => Advise(value); remove => Unadvise(value); }
+        public event DDataListEvents_MouseDownEventHandler MouseDown { add => Advise(value); remove => Unadvise(value); }
+        public event DDataListEvents_MouseMoveEventHandler MouseMove { add => Advise(value); remove => Unadvise(value); }
+        public event DDataListEvents_MouseUpEventHandler MouseUp { add => Advise(value); remove => Unadvise(value); }
+        public event DDataListEvents_OLECompleteDragEventHandler OLECompleteDrag { add => Advise(value); remove => Unadvise(value); }
+        public event DDataListEvents_OLEDragDropEventHandler OLEDragDrop { add => Advise(value); remove => Unadvise(value); }
+        public event DDataListEvents_OLEDragOverEventHandler OLEDragOver { add => Advise(value); remove => Unadvise(value); }
+        public event DDataListEvents_OLEGiveFeedbackEventHandler OLEGiveFeedback { add => Advise(value); remove => Unadvise(value); }
+        public event DDataListEvents_OLESetDataEventHandler OLESetData { add => Advise(value); remove => Unadvise(value); }
+        public event DDataListEvents_OLEStartDragEventHandler OLEStartDrag { add => Advise(value); remove => Unadvise(value); }
+    }
 }

@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
+using System.Runtime.InteropServices.ComTypes;
 
 namespace SysInfoLib
 {
@@ -220,6 +222,7 @@ namespace SysInfoLib
     /// The .NET events of the control, one for each event in DSysInfoEvents.
     /// </summary>
     [
+        ComEventInterface(typeof(DSysInfoEvents), typeof(DSysInfoEvents_EventProvider)),
         ComVisible(false),
     ]
     public interface DSysInfoEvents_Event
@@ -373,4 +376,88 @@ namespace SysInfoLib
     ]
     [SuppressMessage(@"Microsoft.Design", @"CA1009:DeclareEventHandlersCorrectly", Justification="This is a COM interop type library.")]
     public delegate void DSysInfoEvents_ConfigChangeCancelledEventHandler();
+
+    /// <summary>
+    /// The sink that the provider advises on the control's connection point for DSysInfoEvents.
+    /// It holds one handler and its cookie; each call from the control reaches the handler only
+    /// when the handler is of that event's delegate type. Ref arguments pass through, so the
+    /// handler's answer goes back to the control.
+    /// </summary>
+    [ClassInterface(ClassInterfaceType.None)]
+    public sealed class DSysInfoEvents_SinkHelper : DSysInfoEvents
+    {
+        internal Delegate Handler;
+        internal int Cookie;
+
+        public void DisplayChanged() => (Handler as DSysInfoEvents_DisplayChangedEventHandler)?.Invoke();
+        public void SettingChanged(short Item) => (Handler as DSysInfoEvents_SettingChangedEventHandler)?.Invoke(Item);
+        public void TimeChanged() => (Handler as DSysInfoEvents_TimeChangedEventHandler)?.Invoke();
+        public void SysColorsChanged() => (Handler as DSysInfoEvents_SysColorsChangedEventHandler)?.Invoke();
+        public void PowerSuspend() => (Handler as DSysInfoEvents_PowerSuspendEventHandler)?.Invoke();
+        public void PowerResume() => (Handler as DSysInfoEvents_PowerResumeEventHandler)?.Invoke();
+        public void PowerQuerySuspend(ref bool Cancel) => (Handler as DSysInfoEvents_PowerQuerySuspendEventHandler)?.Invoke(ref Cancel);
+        public void PowerStatusChanged() => (Handler as DSysInfoEvents_PowerStatusChangedEventHandler)?.Invoke();
+        public void DevModeChanged() => (Handler as DSysInfoEvents_DevModeChangedEventHandler)?.Invoke();
+        public void DeviceArrival(int DeviceType, int DeviceID, string DeviceName, int DeviceData) => (Handler as DSysInfoEvents_DeviceArrivalEventHandler)?.Invoke(DeviceType, DeviceID, DeviceName, DeviceData);
+        public void DeviceQueryRemoveFailed(int DeviceType, int DeviceID, string DeviceName, int DeviceData) => (Handler as DSysInfoEvents_DeviceQueryRemoveFailedEventHandler)?.Invoke(DeviceType, DeviceID, DeviceName, DeviceData);
+        public void DeviceRemovePending(int DeviceType, int DeviceID, string DeviceName, int DeviceData) => (Handler as DSysInfoEvents_DeviceRemovePendingEventHandler)?.Invoke(DeviceType, DeviceID, DeviceName, DeviceData);
+        public void DeviceQueryRemove(int DeviceType, int DeviceID, string DeviceName, int DeviceData, ref bool Cancel) => (Handler as DSysInfoEvents_DeviceQueryRemoveEventHandler)?.Invoke(DeviceType, DeviceID, DeviceName, DeviceData, ref Cancel);
+        public void DeviceRemoveComplete(int DeviceType, int DeviceID, string DeviceName, int DeviceData) => (Handler as DSysInfoEvents_DeviceRemoveCompleteEventHandler)?.Invoke(DeviceType, DeviceID, DeviceName, DeviceData);
+        public void DeviceOtherEvent(int DeviceType, string EventName, int DataPointer) => (Handler as DSysInfoEvents_DeviceOtherEventEventHandler)?.Invoke(DeviceType, EventName, DataPointer);
+        public void QueryChangeConfig(ref bool Cancel) => (Handler as DSysInfoEvents_QueryChangeConfigEventHandler)?.Invoke(ref Cancel);
+        public void ConfigChanged(int OldConfigNum, int NewConfigNum) => (Handler as DSysInfoEvents_ConfigChangedEventHandler)?.Invoke(OldConfigNum, NewConfigNum);
+        public void ConfigChangeCancelled() => (Handler as DSysInfoEvents_ConfigChangeCancelledEventHandler)?.Invoke();
+    }
+
+    /// <summary>
+    /// The runtime creates this provider, named by the ComEventInterface attribute of
+    /// DSysInfoEvents_Event, when a handler is first added to an event of the control. Adding a
+    /// handler advises a new sink that holds it; removing the handler unadvises that sink.
+    /// </summary>
+    internal sealed class DSysInfoEvents_EventProvider : DSysInfoEvents_Event
+    {
+        private readonly IConnectionPoint connectionPoint;
+        private readonly List<DSysInfoEvents_SinkHelper> sinks = new List<DSysInfoEvents_SinkHelper>();
+
+        public DSysInfoEvents_EventProvider(object control)
+        {
+            Guid iid = typeof(DSysInfoEvents).GUID;
+            ((IConnectionPointContainer)control).FindConnectionPoint(ref iid, out connectionPoint);
+        }
+
+        private void Advise(Delegate handler)
+        {
+            var sink = new DSysInfoEvents_SinkHelper { Handler = handler };
+            connectionPoint.Advise(sink, out sink.Cookie);
+            sinks.Add(sink);
+        }
+
+        private void Unadvise(Delegate handler)
+        {
+            DSysInfoEvents_SinkHelper sink = sinks.Find(s => s.Handler == handler);
+            if (sink == null)
+                return;
+            connectionPoint.Unadvise(sink.Cookie);
+            sinks.Remove(sink);
+        }
+
+        public event DSysInfoEvents_DisplayChangedEventHandler DisplayChanged { add => Advise(value); remove => Unadvise(value); }
+        public event DSysInfoEvents_SettingChangedEventHandler SettingChanged { add => Advise(value); remove => Unadvise(value); }
+        public event DSysInfoEvents_TimeChangedEventHandler TimeChanged { add => Advise(value); remove => Unadvise(value); }
+        public event DSysInfoEvents_SysColorsChangedEventHandler SysColorsChanged { add => Advise(value); remove => Unadvise(value); }
+        public event DSysInfoEvents_PowerSuspendEventHandler PowerSuspend { add => Advise(value); remove => Unadvise(value); }
+        public event DSysInfoEvents_PowerResumeEventHandler PowerResume { add => Advise(value); remove => Unadvise(value); }
+        public event DSysInfoEvents_PowerQuerySuspendEventHandler PowerQuerySuspend { add => Advise(value); remove => Unadvise(value); }
+        public event DSysInfoEvents_PowerStatusChangedEventHandler PowerStatusChanged { add => Advise(value); remove => Unadvise(value); }
+        public event DSysInfoEvents_DevModeChangedEventHandler DevModeChanged { add => Advise(value); remove => Unadvise(value); }
+        public event DSysInfoEvents_DeviceArrivalEventHandler DeviceArrival { add => Advise(value); remove => Unadvise(value); }
+        public event DSysInfoEvents_DeviceQueryRemoveFailedEventHandler DeviceQueryRemoveFailed { add => Advise(value); remove => Unadvise(value); }
+        public event DSysInfoEvents_DeviceRemovePendingEventHandler DeviceRemovePending { add => Advise(value); remove => Unadvise(value); }
+        public event DSysInfoEvents_DeviceQueryRemoveEventHandler DeviceQueryRemove { add => Advise(value); remove => Unadvise(value); }
+        public event DSysInfoEvents_DeviceRemoveCompleteEventHandler DeviceRemoveComplete { add => Advise(value); remove => Unadvise(value); }
+        public event DSysInfoEvents_DeviceOtherEventEventHandler DeviceOtherEvent { add => Advise(value); remove => Unadvise(value); }
+        public event DSysInfoEvents_QueryChangeConfigEventHandler QueryChangeConfig { add => Advise(value); remove => Unadvise(value); }
+        public event DSysInfoEvents_ConfigChangedEventHandler ConfigChanged { add => Advise(value); remove => Unadvise(value); }
+        public event DSysInfoEvents_ConfigChangeCancelledEventHandler ConfigChangeCancelled { add => Advise(value); remove => Unadvise(value); }
+    }
 }
