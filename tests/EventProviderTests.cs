@@ -36,12 +36,12 @@ namespace Tests
             events.DeviceOtherEvent += (type, name, data) => other = $"{type} {name} {data}";
             events.DeviceRemoveComplete += (type, id, name, data) => removed = $"{type} {id} {name} {data}";
 
-            control.Fire(14, 2, "Dock", 77);
-            Assert.Equal("2 Dock 77", other);
-            Assert.Null(removed);
-
-            control.Fire(15, 3, 9, "USB", 5);
+            control.Fire(14, 3, 9, "USB", 5);
             Assert.Equal("3 9 USB 5", removed);
+            Assert.Null(other);
+
+            control.Fire(15, 2, "Dock", 77);
+            Assert.Equal("2 Dock 77", other);
         }
 
         [Fact]

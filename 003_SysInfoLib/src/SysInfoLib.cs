@@ -122,20 +122,19 @@ namespace SysInfoLib
         void DeviceQueryRemove(int DeviceType, int DeviceID, [MarshalAs(UnmanagedType.BStr)] string DeviceName, int DeviceData, ref bool Cancel);
 
         /// <summary>
-        /// The DispId is 15 although the member sits between 13 and 14; dispatch goes by DispId,
-        /// not by declaration order, so keep each number matched to its event rather than
-        /// renumbering in sequence.
+        /// Dispatch goes by DispId, not by declaration order, so keep each number matched to its
+        /// event.
         /// </summary>
-        [DispId(15)]
+        [DispId(14)]
         [PreserveSig]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void DeviceRemoveComplete(int DeviceType, int DeviceID, [MarshalAs(UnmanagedType.BStr)] string DeviceName, int DeviceData);
 
         /// <summary>
-        /// Declared after DispId 15 but carries DispId 14; moving or renumbering members must keep
-        /// this pairing or the control's call reaches the wrong handler.
+        /// Moving or renumbering members must keep this pairing or the control's call reaches the
+        /// wrong handler.
         /// </summary>
-        [DispId(14)]
+        [DispId(15)]
         [PreserveSig]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void DeviceOtherEvent(int DeviceType, [MarshalAs(UnmanagedType.BStr)] string EventName, int DataPointer);
